@@ -1,0 +1,12 @@
+namespace TrackIt.Core.BOM.SystemLog
+{
+	/// <summary>
+	/// The kind of event a system log message records.
+	/// </summary>
+	public enum EventType
+	{
+		Information,
+		Warning,
+		Error
+	}
+}
