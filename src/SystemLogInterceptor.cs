@@ -32,6 +32,14 @@ namespace TrackIt.Core.SystemLog
 
 		private AbstractSystemLogObserver _observer;
 
+		/// <summary>
+		/// Hands every call to a new SecureSystemLog.
+		/// </summary>
+		public SystemLogInterceptor()
+		{
+			SecureDelegator = new SecureSystemLog();
+		}
+
 		#region Component service deployment methods
 		/// <summary>
 		/// Host and Port are fixed placeholders, and the setters discard values, so the factory's
@@ -57,8 +65,6 @@ namespace TrackIt.Core.SystemLog
 		}
 		public override void Create(SystemLogMessage message)
 		{
-			// SecureDelegator is never assigned in this class. If nothing else sets it, these
-			// calls throw NullReferenceException.
 			SecureDelegator.Create(_credentials, message);
 		}
 		public override int Purge(Context context)
