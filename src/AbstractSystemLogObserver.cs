@@ -15,8 +15,8 @@ namespace TrackIt.Core.SystemLog
 	{
 		#region Component service deploymente methods observers
 		/// <summary>
-		/// Each service method has a Pre and Post pair. The interceptor shown only stores the
-		/// observer and never calls these hooks.
+		/// Each service method has a Pre and Post pair, which the interceptor calls before and
+		/// after it hands the call on.
 		/// </summary>
 		public abstract void PreGetMessage(DBSession session, Object id);
 		public abstract void PostGetMessage(DBSession session, Object id);

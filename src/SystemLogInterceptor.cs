@@ -65,26 +65,66 @@ namespace TrackIt.Core.SystemLog
 		}
 		public override void Create(SystemLogMessage message)
 		{
+			if (Observer != null)
+			{
+				Observer.PreCreate(message);
+			}
 			SecureDelegator.Create(_credentials, message);
+			if (Observer != null)
+			{
+				Observer.PostCreate(message);
+			}
 		}
 		public override int Purge(Context context)
 		{
+			if (Observer != null)
+			{
+				Observer.PrePurge(context);
+			}
 			int returnValue = SecureDelegator.Purge(_credentials, context);
+			if (Observer != null)
+			{
+				Observer.PostPurge(context);
+			}
 			return returnValue;
 		}
 		public override SystemLogMessage GetMessage(DBSession session, object id)
 		{
+			if (Observer != null)
+			{
+				Observer.PreGetMessage(session, id);
+			}
 			SystemLogMessage returnValue = SecureDelegator.GetMessage(_credentials, session, id);
+			if (Observer != null)
+			{
+				Observer.PostGetMessage(session, id);
+			}
 			return returnValue;
 		}
 		public override SystemLogMessageCollection FindMessages(DBSession session, Context context)
 		{
+			if (Observer != null)
+			{
+				Observer.PreFindMessages(session, context);
+			}
 			SystemLogMessageCollection returnValue = SecureDelegator.FindMessages(_credentials, session, context);
+			if (Observer != null)
+			{
+				Observer.PostFindMessages(session, context);
+			}
 			return returnValue;
 		}
 		public override SystemLogMessageCollection FindMessages(DBSession session, Context context, EventType eventType)
 		{
+			if (Observer != null)
+			{
+				Observer.PreFindMessages(session, context, eventType);
+			}
 			SystemLogMessageCollection returnValue = SecureDelegator.FindMessages(_credentials, session, context, eventType);
+			if (Observer != null)
+			{
+				Observer.PostFindMessages(session, context, eventType);
+			}
 			return returnValue;
 		}
 		#endregion

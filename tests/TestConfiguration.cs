@@ -15,6 +15,7 @@ namespace TrackIt.Core.SystemLog.Tests
 		{
 			ConfigurationSection section = new ConfigurationSection();
 			section["ImplementationClass"] = SystemLog.ConfigurationDefault["ImplementationClass"];
+			section["ObserverClass"] = typeof(RecordingObserver).AssemblyQualifiedName;
 			section["ConnectionString"] = "Data Source=" + Path.Combine(AppContext.BaseDirectory, "tests.db");
 			SystemLog.SaveConfiguration(section);
 		}
