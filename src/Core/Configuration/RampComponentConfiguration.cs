@@ -17,7 +17,7 @@ namespace TrackIt.Core.Configuration
 		public static ConfigurationSection GetComponentConfiguration(String componentKey)
 		{
 			String path = FilePath(componentKey, "");
-			return Read(File.Exists(path) ? path : FilePath(componentKey, ".default"));
+			return File.Exists(path) ? Read(path) : GetComponentConfigurationDefault(componentKey);
 		}
 
 		public static ConfigurationSection GetComponentRemoteConfiguration(String componentKey)
