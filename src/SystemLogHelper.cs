@@ -34,9 +34,9 @@ namespace TrackIt.Core.SystemLog
 				String detailsText = null;
 				// DetailsText comes only from a SystemLogLocalizedString. For any other
 				// LocalizedString the free-text details stay null.
-				SystemLogLocalizedString _details = details as SystemLogLocalizedString;
-				if (_details != null)
-					detailsText = _details.DetailsText;
+				SystemLogLocalizedString systemLogDetails = details as SystemLogLocalizedString;
+				if (systemLogDetails != null)
+					detailsText = systemLogDetails.DetailsText;
 
 				// Example: summary with metadata gives (UIFieldId, SubstitutionValues), while
 				// plain details "x" give (7400, {"x"}).
