@@ -13,7 +13,7 @@ namespace TrackIt.Core.SystemLog
     [DebuggerNonUserCodeAttribute()]
     public abstract class AbstractSystemLogObserver
 	{
-		#region Component service deploymente methods observers
+		#region Component service deployment methods observers
 		/// <summary>
 		/// Each service method has a Pre and Post pair, which the interceptor calls before and
 		/// after it hands the call on.
