@@ -47,7 +47,7 @@ namespace TrackIt.Core.SystemLog
 		/// <summary>
 		/// Public constructor.
 		/// </summary>
-		/// <param name="ex">Exception to be wrapped.</param>
+		/// <param name="wrappedException">Exception to be wrapped.</param>
 		public SystemLogException(Exception wrappedException)
 			: base(wrappedException)
         { 
