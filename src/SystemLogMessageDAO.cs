@@ -108,7 +108,7 @@ namespace TrackIt.Core.SystemLog
 					message.EventType = (EventType)reader.GetInt32(3);
 					message.MetadataId = reader.GetInt32(4);
 					message.SubstitutionValues.AddRange(JsonSerializer.Deserialize<List<String>>(reader.GetString(5)));
-					message.DetailsMetadataId = reader.IsDBNull(6) ? (int?)null : reader.GetInt32(6);
+					message.DetailsMetadataId = reader.IsDBNull(6) ? null : reader.GetInt32(6);
 					message.DetailsSubstitutionValues.AddRange(JsonSerializer.Deserialize<List<String>>(reader.GetString(7)));
 					message.Details = reader.IsDBNull(8) ? null : reader.GetString(8);
 					message.CreateDate = new DateTime(reader.GetInt64(9), DateTimeKind.Local);
